@@ -1,0 +1,354 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Same behaviour as the other opponents, with two hit sounds; AttackSelection only plays
+/// animations, so damage requires calling the attack methods directly.
+/// </summary>
+public class GuepardoAI : MonoBehaviour {
+
+    private AIAnimControl objAIAnimControl;
+    private AIHealth objAIHealth;
+    private GameObject objPlayer;
+
+    private UserControl objUser;
+    private UserHealth objUserHealth;
+    private UserAnimControl objUserAnimControl;
+
+    private CameraShake objCamera;
+
+    //Variables Booleanas Ia
+
+    public static Color colorSwordTrail; //Color Espada Enemigo
+
+    public bool enemyBlock;
+    public bool enemyHit;
+    public bool enemyAttack;
+    public bool canBlock;
+    /// <summary>
+    /// Static and shared with every instance; Start sets it to 5.
+    /// </summary>
+    public static int MaxNumberofHits = 0; //Numero de Hits por Riv
+    public bool canAttack;
+    public bool isStunned;
+    public bool isAttacking;
+    public bool isBlocking;
+    public bool isBlockHit;
+    public bool isPowerHit;
+    public int MaxAttackDelay;
+    public int MaxStunnedTime;
+    public int attackType;
+    public static int counter; //Valor Enem.
+    public static int blockCounter;
+    public static bool drawWinScreen;
+    public static bool gameWin;
+
+    public AudioClip hit1;
+    public AudioClip hit2;
+    private AudioSource audio1;
+    private AudioSource audio2;
+
+    // Use this for initialization
+    void Start()
+    {
+        //Get Object 
+        objAIAnimControl = this.gameObject.GetComponent<AIAnimControl>();
+        objAIHealth = this.gameObject.GetComponent<AIHealth>();
+        objPlayer = GameObject.FindGameObjectWithTag("Player");
+        objUser = GameObject.FindGameObjectWithTag("Player").GetComponent<UserControl>();
+        objUserHealth = GameObject.FindGameObjectWithTag("Player").GetComponent<UserHealth>();
+        objUserAnimControl = GameObject.FindGameObjectWithTag("Player").GetComponent<UserAnimControl>();
+        objCamera = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CameraShake>();
+		drawWinScreen = false;
+
+        //Recibe Numero de Hits por Batalla
+        MaxNumberofHits = 5;
+
+        counter = 0;
+        blockCounter = 0;
+
+        audio1 = GetComponent<AudioSource>();
+        // Both fields get the same AudioSource component, so the second clip assignment replaces
+        // the first and every attack plays hit2.
+        audio2 = GetComponent<AudioSource>();
+
+        audio1.clip = hit1;
+        audio2.clip = hit2;
+    }
+    IEnumerator AttackTimer()
+    {
+        // Does nothing if stunned or the player is powering up, leaving canAttack as it was.
+        if (isStunned == false && UserControl.isPowerAttack == false)
+        {
+            canAttack = false;
+            yield return new WaitForSeconds(1);
+            canAttack = true;
+            counter++;
+        }
+    }
+    IEnumerator StunnedTimer()
+    {
+        isBlocking = false;
+        isBlockHit = false;
+        canAttack = false;
+        isStunned = true;
+
+        // At the end of the stun, both counters reset and attacking resumes.
+        yield return new WaitForSeconds(MaxStunnedTime);
+
+        canAttack = true;
+        isBlocking = true;
+        isStunned = false;
+        counter = 0;
+        blockCounter = 0;
+    }
+    /// <summary>
+    /// A one-second block window, then MaxAttackDelay seconds before the next attack.
+    /// </summary>
+    IEnumerator DelayBetweenAttacks()
+    {
+        if (isStunned == false && UserControl.isPowerAttack == false)
+        {
+            counter = 0;
+            blockCounter = 0;
+            canAttack = false;
+            canBlock = true;
+            yield return new WaitForSeconds(1);
+            canBlock = false;
+            yield return new WaitForSeconds(MaxAttackDelay);
+            canAttack = true;
+        }
+    }
+    IEnumerator IsBlockHitAnim()
+    {
+        // Waits one sixteenth of the player's current animation length.
+        yield return new WaitForSeconds(objUserAnimControl.userAnimator.GetCurrentAnimatorStateInfo(0).length / 16);
+        objUser.isBlockHit = false;
+    }
+    IEnumerator BlockTimer() // Deprecated
+    {
+        yield return new WaitForSeconds(1);
+        isBlocking = false;
+    }
+
+    IEnumerator AIDead()
+    {
+        objAIAnimControl.Die();
+        yield return new WaitForSeconds(1);
+        objUserAnimControl.VictoryAnim();
+        drawWinScreen = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (StartTimer.fightStart == true)
+        {
+            if (objAIHealth.isDead == false && objUserHealth.curHealth > 0)
+            {
+                // The player's power hit overrides all other choices.
+                if (isPowerHit == true)
+                {
+                    if (objPlayer.name == "Koko(Clone)" || objPlayer.name == "Zahak(Clone)")
+                        objAIAnimControl.Hit_1Anim();
+                    else
+                        objAIAnimControl.Double_HitAnim();
+                }
+                else if (objUser.isAttactacking == true && canAttack == false)
+                {
+                    if (isStunned == false)
+                    {
+                        //Bloqueo
+                        if (objUser.AttackType == 0)
+                        {
+                            if (canBlock == true)
+                                Block();
+                        }
+                        else
+                            Idle();
+                    }
+                }
+                else if (canAttack == true && UserControl.isPowerAttack == true)
+                {
+                    Idle();
+                }
+                else if (canAttack == true && counter < MaxNumberofHits && isStunned == false)
+                {
+                    Attack();
+                }
+                else if (canAttack == true && counter >= MaxNumberofHits)
+                {
+                    Stunned();
+                }
+                else if (isStunned == true)
+                {
+                    objAIAnimControl.StunnedAnim();
+                }
+                else
+                    Idle();
+
+                gameWin = false;
+            }
+            else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
+            {
+                gameWin = true;
+                // Started again every frame while dead.
+                StartCoroutine(AIDead());
+                objAIAnimControl.Die();
+            }
+            
+            if (canBlock == false)
+                isBlocking = false;
+        }
+    }
+    void Attack()
+    {
+        AttackSelection();
+        StartCoroutine(AttackTimer());
+    }
+    void AttackSelection()
+    {
+        // An int roll of 0 to 3; roll 3 matches no branch.
+        float attackNo = Random.Range(0, 4);
+        if (attackNo <= 1)
+        {
+            colorSwordTrail = Color.white;
+            attackType = 1;
+            objAIAnimControl.Attack_01Anim();
+        }
+        else if (attackNo > 1 && attackNo <= 2)
+        {
+            colorSwordTrail = Color.white;
+            attackType = 2;
+            objAIAnimControl.Attack_02Anim();
+        }
+        else if (attackNo > 2 && attackNo <= 3)
+        {
+            // Rolls again until a basic attack comes up; rolls of 0 to 2 never recurse.
+            if (AIMana.mana >= 100)
+            {
+                colorSwordTrail = Color.white;
+                attackType = 3;
+                objAIAnimControl.Power_AttackAnim();
+            }
+            else
+                AttackSelection();
+        }
+    }
+    private void Stunned()
+    {
+        if (isStunned == true)
+            objAIAnimControl.StunnedAnim();
+        else if (blockCounter >= MaxNumberofHits && isStunned == false)
+            StartCoroutine(StunnedTimer());
+        else
+            StartCoroutine(DelayBetweenAttacks());
+    }
+    void Idle()
+    {
+        objAIAnimControl.IdleAnim();
+    }
+    void Attack_01()
+    {
+        audio1.Play();
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Hit_2Anim();
+                objUserHealth.AdjustCurrentHealth(-10);
+                // The check comes before the addition, so mana can reach 110.
+                if (AIMana.mana <= 100)
+                    AIMana.mana += 10;
+            }
+        }
+        else
+        {
+            objCamera.Shake1();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            // Counts toward this enemy's stun threshold.
+            blockCounter++;
+            StartCoroutine(IsBlockHitAnim());
+
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 5;
+            }
+        }
+    }
+    void Attack_02()
+    {
+        audio2.Play();
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Hit_2Anim();
+                objUserAnimControl.userAnimator.speed = 1;
+                objUserHealth.AdjustCurrentHealth(-5);
+                if (AIMana.mana <= 100)
+                    AIMana.mana += 5;
+            }
+        }
+        else
+        {
+            objCamera.Shake1();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            blockCounter++;
+            StartCoroutine(IsBlockHitAnim());
+
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 5;
+            }
+        }
+    }
+    void Power_Attack()
+    {
+        audio1.Play();
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Double_HitAnim();
+                objUserHealth.AdjustCurrentHealth(-50);
+            }
+        }
+        else
+        {
+            objCamera.Shake3();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            blockCounter++;
+            StartCoroutine(IsBlockHitAnim());
+
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 20;
+            }
+        }
+        // Mana is spent regardless of the outcome.
+        AIMana.mana = 0;
+    }
+    void Block()
+    {
+        colorSwordTrail = Color.black;
+        // Uses up a pending block hit instead of raising the block.
+        if (isBlockHit == false)
+        {
+            isBlocking = true;
+            objAIAnimControl.Block_HoldAnim();
+        }
+        else
+            isBlockHit = false;
+    }
+
+}
