@@ -62,8 +62,8 @@ public class AIHealth : MonoBehaviour
             texAIIcon = Resources.Load("UI Elements/In Game/Life/Lolita/Lolita") as Texture;
         }
         else if(gameObject.name == "Aghori(Clone)"){
-            maxHealth = PlayerData.healthAghori;
-            curHealth = PlayerData.healthAghori;
+            maxHealth = PlayerData.healthAghoriAI;
+            curHealth = PlayerData.healthAghoriAI;
             texAIIcon = Resources.Load("UI Elements/In Game/Life/Aghori/Aghori") as Texture;
         }
         

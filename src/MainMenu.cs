@@ -124,6 +124,18 @@ public class MainMenu : MonoBehaviour
 		}
 
 	}
+
+	// The video reward is taken only while the menu is open, once per video.
+	void OnEnable ()
+	{
+		ChartboostSDK.Chartboost.didCompleteRewardedVideo += didCompleteRewardedVideo;
+	}
+
+	void OnDisable ()
+	{
+		ChartboostSDK.Chartboost.didCompleteRewardedVideo -= didCompleteRewardedVideo;
+	}
+
 	void didCompleteRewardedVideo (ChartboostSDK.CBLocation location, int reward)
 	{
 		Debug.Log (string.Format ("Video done", reward, location));

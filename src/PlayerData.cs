@@ -190,6 +190,10 @@ public class PlayerData : MonoBehaviour {
     // Use this for initialization
     void Awake ()
     {
+        // The object stays across scene loads, so Update serves every scene and the saves are
+        // read once.
+        DontDestroyOnLoad(gameObject);
+
         // Passing the current field as the default keeps the initial value when a key has never
         // been saved.
         playerCoins = PlayerPrefs.GetFloat("playerCoins", playerCoins);
@@ -204,8 +208,7 @@ public class PlayerData : MonoBehaviour {
         playerCharacterGuepardo = PlayerPrefs.GetInt("playerCharacterGuepardo", playerCharacterGuepardo);
         playerCharacterZahak = PlayerPrefs.GetInt("playerCharacterZahak", playerCharacterZahak);
         playerCharacterShaina = PlayerPrefs.GetInt("playerCharacterShaina", playerCharacterShaina);
-        // playerCharacterLolita is neither loaded nor saved, so any Lolita unlock is lost on
-        // restart.
+        playerCharacterLolita = PlayerPrefs.GetInt("playerCharacterLolita", playerCharacterLolita);
         playerCharacterAghori = PlayerPrefs.GetInt("playerCharacterAghori", playerCharacterAghori);
 
 
@@ -307,6 +310,7 @@ public class PlayerData : MonoBehaviour {
             PlayerPrefs.SetInt("playerCharacterGuepardo", playerCharacterGuepardo);
             PlayerPrefs.SetInt("playerCharacterZahak", playerCharacterZahak);
             PlayerPrefs.SetInt("playerCharacterShaina", playerCharacterShaina);
+            PlayerPrefs.SetInt("playerCharacterLolita", playerCharacterLolita);
             PlayerPrefs.SetInt("playerCharacterAghori", playerCharacterAghori);
 
             PlayerPrefs.SetFloat("healthKatya", healthKatya);
