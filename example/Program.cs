@@ -82,6 +82,7 @@ public static class Program
 				Chartboost.showRewardedVideo (CBLocation.Default, 100);
 				break;
 			case "screen":
+				Console.WriteLine ("screen " + scene);
 				foreach (Engine.Draw draw in Engine.draws)
 				{
 					Console.WriteLine (draw.kind + " \"" + draw.name + "\" " + Math.Round (draw.rect.x) + "," + Math.Round (draw.rect.y) + " " + Math.Round (draw.rect.width) + "x" + Math.Round (draw.rect.height));
@@ -145,7 +146,7 @@ public static class Program
 			Console.WriteLine ("player " + player.name + " health " + user.curHealth + "/" + user.maxHealth + " mana " + UserMana.mana);
 			Console.WriteLine ("enemy " + enemy.name + " health " + ai.curHealth + "/" + ai.maxHealth + " mana " + AIMana.mana);
 			Vector3 camera = GameObject.FindWithTag ("MainCamera").transform.position;
-			Console.WriteLine ("camera " + camera.x.ToString ("0.00") + " " + camera.y.ToString ("0.00") + " " + camera.z.ToString ("0.00"));
+			Console.WriteLine ("camera " + camera.x.ToString ("0.000") + " " + camera.y.ToString ("0.000") + " " + camera.z.ToString ("0.000"));
 		}
 	}
 }
