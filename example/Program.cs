@@ -79,6 +79,7 @@ public static class Program
 				}
 				break;
 			case "video":
+				// The reward is the ad network's own figure; the game pays its fixed amount.
 				Chartboost.showRewardedVideo (CBLocation.Default, 100);
 				break;
 			case "screen":

@@ -30,12 +30,12 @@ namespace UnityEngine
 		/// The mouse in GUI points (origin top left). A click is a press that is released within
 		/// the same frame's GUI pass.
 		/// </summary>
-		public static Vector2 mouse;
-		public static bool mouseHeld, mouseDown, click;
-		public static HashSet<KeyCode> keys = new HashSet<KeyCode> (), keysDown = new HashSet<KeyCode> ();
+		internal static Vector2 mouse;
+		internal static bool mouseHeld, mouseDown, click;
+		internal static HashSet<KeyCode> keys = new HashSet<KeyCode> (), keysDown = new HashSet<KeyCode> ();
 
 		internal static List<GameObject> objects = new List<GameObject> ();
-		internal static double now;
+		static double now;
 		internal static string levelToLoad;
 		static int frame;
 		static List<Routine> routines = new List<Routine> ();
@@ -102,7 +102,6 @@ namespace UnityEngine
 			WakeScene ();
 			Time.deltaTime = frameTime * Time.timeScale;
 			now += Time.deltaTime;
-			Time.time = (float)now;
 
 			foreach (MonoBehaviour script in Scripts ())
 			{

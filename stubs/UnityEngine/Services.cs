@@ -18,7 +18,7 @@ namespace UnityEngine
 		/// Scales how fast game time runs: 0 stops coroutine waits and the animators.
 		/// </summary>
 		public static float timeScale = 1f;
-		public static float deltaTime, time;
+		public static float deltaTime;
 	}
 
 	public static class Input
