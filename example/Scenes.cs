@@ -26,8 +26,8 @@ public static class Scenes
 
 		Add ("Main_Menu", () => {
 			MainMenu menu = Scripts ("Main Menu", typeof(MainMenu)).GetComponent<MainMenu> ();
-			menu.Menu = new GUISkin { name = "Menu", customStyles = new GUIStyle[6] };
 			string[] styles = { "Play", "Help", "Store", "Credits", "Back", "Watch" };
+			menu.Menu = new GUISkin { name = "Menu", customStyles = new GUIStyle[styles.Length] };
 			for (int i = 0; i < styles.Length; i++)
 			{
 				menu.Menu.customStyles[i] = new GUIStyle { name = styles[i] };
