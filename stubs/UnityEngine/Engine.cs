@@ -39,7 +39,7 @@ namespace UnityEngine
 		internal static string levelToLoad;
 		static int frame;
 		static List<Routine> routines = new List<Routine> ();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
+		static Dictionary<(System.Type, string), MethodInfo> methods = new Dictionary<(System.Type, string), MethodInfo> ();
 
 		class Routine
 		{
@@ -113,7 +113,10 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour script in Scripts ())
 			{
-				Call (script, "Update");
+				if (script.started)
+				{
+					Call (script, "Update");
+				}
 			}
 			foreach (Routine routine in routines.ToArray ())
 			{
@@ -248,7 +251,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Call (Component target, string method)
 		{
-			string key = target.GetType ().FullName + "." + method;
+			(System.Type, string) key = (target.GetType (), method);
 			MethodInfo info;
 			if (!methods.TryGetValue (key, out info))
 			{
