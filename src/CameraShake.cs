@@ -35,6 +35,11 @@ public class CameraShake : MonoBehaviour
 
 	void Update ()
 	{
+		// While paused no time passes, so the camera rests where it is until the game resumes.
+		if (Time.deltaTime == 0f)
+		{
+			return;
+		}
 		// Last frame's offset is taken back first, so other moves of the camera are kept.
 		transform.position = transform.position - offset;
 		offset = new Vector3 ();

@@ -138,12 +138,14 @@ public class FightTests
 	[Fact]
 	public void PauseStopsTimeAndItsMenuResumesRestartsOrLeaves ()
 	{
-		string output = new Host ().Run (At.Fight (1), "key Escape", "state", "wait 5", "state", At.Resume, "wait 5", "state",
+		string output = new Host ().Run (At.Fight (1), At.Attack1, "key Escape", "state", "wait 5", "state", At.Resume, "wait 5", "state",
 			At.Attack1, At.Pause, At.Restart, "wait 0.1", "state", "wait 4.2", At.Pause, At.PauseSelect, "wait 0.1",
 			At.Start, "wait 0.1", At.Stage[1], "wait 4.2", At.Pause, At.PauseMenu, "wait 0.1");
 
 		List<Dictionary<string, string>> states = Host.States (output);
 		Assert.Equal (states[0]["player"], states[1]["player"]);
+		// A hit's shake rests while paused.
+		Assert.Equal (states[0]["camera"], states[1]["camera"]);
 		Assert.NotEqual (states[1]["player"], states[2]["player"]);
 		Assert.Contains ("ad: interstitial at GameScreen\nscene: Load_Level\nscene: Level_01\n", output);
 		Assert.Equal ("Katya(Clone) health 650/650 mana 0", states[3]["player"]);
