@@ -2,12 +2,11 @@ using System;
 using System.Globalization;
 using System.IO;
 using UnityEngine;
-using ChartboostSDK;
 
 /// <summary>
 /// The example host: plays the engine's part for the game. It boots the object that holds
 /// PlayerData, opens the main menu and runs frames of 1/30 s, taking typed commands on standard
-/// input, one a line: click X Y, hold X Y, release, key Escape, wait S, video, screen, state.
+/// input, one a line: click X Y, hold X Y, release, key Escape, wait S, screen, state.
 /// Start it with --size WxH (1280x720 unless given) and --prefs FILE (where the saves are kept).
 /// </summary>
 public static class Program
@@ -77,10 +76,6 @@ public static class Program
 				{
 					Frame ();
 				}
-				break;
-			case "video":
-				// The reward is the ad network's own figure; the game pays its fixed amount.
-				Chartboost.showRewardedVideo (CBLocation.Default, 100);
 				break;
 			case "screen":
 				Console.WriteLine ("screen " + scene);

@@ -88,6 +88,10 @@ public class MainMenu : MonoBehaviour
 				Store.fromCharSelection=false;
 				Application.LoadLevel ("LoadingStore");
 			}
+			if (GUI.Button (new Rect(Screen.width / 20f, Screen.height / 1.3f, Screen.width / 5.35f, Screen.height / 8.5f), string.Empty, rewardbutton)&&!boolQuit) 
+			{
+				ChartboostSDK.Chartboost.showRewardedVideo (ChartboostSDK.CBLocation.HomeScreen);
+			}
 			GUI.DrawTexture (new Rect (Screen.width / 2.55f + Screen.width/3.18f, Screen.height / 5f, Screen.width / 3.3f, Screen.height / 4f), Design);
 		}
 

@@ -111,7 +111,7 @@ public class Host
 public static class At
 {
 	// Main menu, credits and quit popup.
-	public const string Play = "click 1100 300", Credits = "click 1100 400", Help = "click 1100 500", Store = "click 1100 595";
+	public const string Play = "click 1100 300", Credits = "click 1100 400", Help = "click 1100 500", Store = "click 1100 595", Watch = "click 180 595";
 	public const string CreditsBack = "click 1120 620", QuitYes = "click 518 387", QuitNo = "click 770 387";
 
 	// Help: the hidden page switches and the back button.

@@ -70,14 +70,16 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void EachRewardedVideoOnTheMainMenuPaysOnce ()
+	public void EachWatchedVideoPaysOnceButNotWhileTheQuitPopupIsUp ()
 	{
-		string output = new Host ().Run ("video", "state", At.Help, "wait 0.1", "video", "state", At.HelpBack, "wait 0.1", "video", "state");
+		string output = new Host ().Run ("screen", At.Watch, "state", At.Help, "wait 0.1", At.HelpBack, "wait 0.1", At.Watch, "state",
+			"key Escape", At.Watch, "state");
 
 		List<Dictionary<string, string>> states = Host.States (output);
+		Assert.Contains ("button \"Watch\"", Host.Screens (output)[0]);
+		Assert.Equal (2, output.Split ("ad: rewarded video at HomeScreen\n").Length - 1);
 		Assert.Equal ("1000 gems 0 0 0 playerLevel 1", states[0]["coins"]);
-		Assert.Equal ("Help", states[1]["scene"]);
-		Assert.Equal ("1000 gems 0 0 0 playerLevel 1", states[1]["coins"]);
+		Assert.Equal ("2000 gems 0 0 0 playerLevel 1", states[1]["coins"]);
 		Assert.Equal ("2000 gems 0 0 0 playerLevel 1", states[2]["coins"]);
 	}
 

@@ -1,5 +1,5 @@
-// Stand-in for the Chartboost ad network: an interstitial is a line on standard output, and a
-// rewarded video that the host plays to its end raises the completion event.
+// Stand-in for the Chartboost ad network: an interstitial or a rewarded video is a line on
+// standard output, and a rewarded video then counts as played to its end.
 
 namespace ChartboostSDK
 {
@@ -22,11 +22,16 @@ namespace ChartboostSDK
 			System.Console.WriteLine ("ad: interstitial at " + location);
 		}
 
-		public static void showRewardedVideo (CBLocation location, int reward)
+		/// <summary>
+		/// There is no video to show: the line is printed and the video is done. The reward is the
+		/// ad network's own setting, which the stand-in doesn't have: 0.
+		/// </summary>
+		public static void showRewardedVideo (CBLocation location)
 		{
+			System.Console.WriteLine ("ad: rewarded video at " + location);
 			if (didCompleteRewardedVideo != null)
 			{
-				didCompleteRewardedVideo (location, reward);
+				didCompleteRewardedVideo (location, 0);
 			}
 		}
 	}
