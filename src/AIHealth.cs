@@ -9,7 +9,7 @@ public class AIHealth : MonoBehaviour
 	public float maxHealth;
 	public float curHealth;
 	public float widthHealth;
-	float divisionFactor;
+	float divisionFactor = 3.63f;
 	public bool isDead;
 	
 	
@@ -74,8 +74,8 @@ public class AIHealth : MonoBehaviour
 
 	void Update ()
 	{
-		// divisionFactor is set in OnGUI; full health spans Screen.width / 3.63, about 528.9 px at
-		// 1920 wide, and half health about 264.5.
+		// divisionFactor starts at the value OnGUI sets; full health spans Screen.width / 3.63,
+		// about 528.9 px at 1920 wide, and half health about 264.5.
 		widthHealth = Screen.width / divisionFactor * (curHealth/maxHealth);
 
 		// A zero adjustment re-clamps curHealth to 0..maxHealth every frame, even after the field

@@ -9,7 +9,7 @@ public class AIMana : MonoBehaviour
 	/// </summary>
 	public static float mana = 0;
 	public float widthMana;
-	float divisionFactor;
+	float divisionFactor = 7.6f;
 	
 	void Awake ()
 	{

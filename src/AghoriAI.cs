@@ -199,10 +199,10 @@ public class AghoriAI : MonoBehaviour
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
             {
+                // Started once, on the first frame of the death.
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                // Runs every frame while dead, so AIDead is started again each frame;
-                // drawWinScreen turns true one second after the first one.
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             
@@ -213,6 +213,7 @@ public class AghoriAI : MonoBehaviour
     }
     private void Attack()
     {
+        colorSwordTrail = Color.white;
         AttackSelection();
         StartCoroutine(AttackTimer());
     }
@@ -260,19 +261,22 @@ public class AghoriAI : MonoBehaviour
         // The damage lands half a second after the animation starts, so blocking must be held at
         // that moment.
         yield return new WaitForSeconds(0.5f);
-        Attack_01();
+        if (objAIHealth.isDead == false && isStunned == false)
+            Attack_01();
     }
 
     IEnumerator waitHIT2()
     {
         yield return new WaitForSeconds(0.5f);
-        Attack_02();
+        if (objAIHealth.isDead == false && isStunned == false)
+            Attack_02();
     }
 
     IEnumerator waitHIT3()
     {
         yield return new WaitForSeconds(0.5f);
-        Power_Attack();
+        if (objAIHealth.isDead == false && isStunned == false)
+            Power_Attack();
     }
 
     private void Stunned()

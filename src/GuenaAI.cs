@@ -193,10 +193,12 @@ public class GuenaAI : MonoBehaviour {
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
             {
+                // Started once, on the first frame of the death.
+                if (gameWin == false)
+                {
+                    StartCoroutine(AIDead());
+                }
                 gameWin = true;
-                // Starts AIDead again every frame while dead; the win screen flag is set one
-                // second after the first.
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             

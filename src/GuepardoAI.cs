@@ -68,9 +68,8 @@ public class GuepardoAI : MonoBehaviour {
         blockCounter = 0;
 
         audio1 = GetComponent<AudioSource>();
-        // Both fields get the same AudioSource component, so the second clip assignment replaces
-        // the first and every attack plays hit2.
-        audio2 = GetComponent<AudioSource>();
+        // The second clip gets a source of its own, so it doesn't replace the first.
+        audio2 = gameObject.AddComponent<AudioSource>();
 
         audio1.clip = hit1;
         audio2.clip = hit2;
@@ -191,9 +190,10 @@ public class GuepardoAI : MonoBehaviour {
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
             {
+                // Started once, on the first frame of the death.
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                // Started again every frame while dead.
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             

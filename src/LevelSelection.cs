@@ -166,9 +166,8 @@ public class LevelSelection : MonoBehaviour {
             
         }
 		
-        // Escape acts like the back button; GetKey stays true while held, so this branch can fire
-        // on more than one frame before the scene changes.
-        if(GUI.Button(new Rect(Screen.width / 2.29f, Screen.height/1.132f, Screen.width / 7.9f, Screen.height / 11.5f), string.Empty,GUIStyle.none)  || Input.GetKey(KeyCode.Escape))
+        // Escape acts like the back button.
+        if(GUI.Button(new Rect(Screen.width / 2.29f, Screen.height/1.132f, Screen.width / 7.9f, Screen.height / 11.5f), string.Empty,GUIStyle.none)  || Input.GetKeyDown(KeyCode.Escape))
 
 		{
             chartboostAd.ShowAdDefault();

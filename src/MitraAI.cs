@@ -66,7 +66,7 @@ public class MitraAI : MonoBehaviour
 
 		//grab audio components
 		audio1 = GetComponent<AudioSource>();
-		audio2 = GetComponent<AudioSource>();
+		audio2 = gameObject.AddComponent<AudioSource>();
 		
 		audio1.clip = hitKick1;
 		audio2.clip = hitKick2;
@@ -135,8 +135,11 @@ public class MitraAI : MonoBehaviour
 			}
 			else if(objAIHealth.isDead == true && objUserHealth.curHealth > 0)
 			{
+				if(gameWin == false)
+				{
+					StartCoroutine(AIDead());
+				}
 				gameWin = true;
-				StartCoroutine(AIDead());
 				objAIAnimControl.Die();
 			}
 	

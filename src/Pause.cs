@@ -93,9 +93,8 @@ public class Pause : MonoBehaviour {
             }
             else if (!gamePaused)
             {
-                // This condition is true whenever any of the first three gameWin flags is false,
-                // so the pause button shows in almost every state.
-                if (!KatyaAI.gameWin || !GuenaAI.gameWin || !MitraAI.gameWin || KokoAI.drawWinScreen || GuepardoAI.drawWinScreen || ZahakAI.drawWinScreen || ShainaAI.drawWinScreen)
+                // The pause button shows until an opponent has lost.
+                if (!KatyaAI.gameWin && !GuenaAI.gameWin && !MitraAI.gameWin && !KokoAI.gameWin && !GuepardoAI.gameWin && !ZahakAI.gameWin && !ShainaAI.gameWin && !LolitaAI.gameWin && !AghoriAI.gameWin)
                 {
                     // The pause button is hidden while the player's death screen is up.
                     if (!UserControl.drawDeadScreen && GUI.Button(new Rect(Screen.width / 2.175f, Screen.height / 40f, Screen.width/8, Screen.height/8), texPause, GUIStyle.none))

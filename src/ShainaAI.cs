@@ -129,8 +129,11 @@ public class ShainaAI : MonoBehaviour
 			}
 			else if(objAIHealth.isDead == true && objUserHealth.curHealth > 0)
 			{
+				if(gameWin == false)
+				{
+					StartCoroutine(AIDead());
+				}
 				gameWin = true;
-				StartCoroutine(AIDead());
 				objAIAnimControl.Die();
 			}
 	

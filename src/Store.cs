@@ -160,9 +160,8 @@ public class Store : MonoBehaviour
 				// about x 272, y 28.
 				GUI.Label(new Rect (Screen.width/4.7f,Screen.height/25,Screen.width/4, Screen.height/4), "x"+PlayerData.playerCoins,styleSmallValues);
 				// Back control: an invisible top-left button, about 182 by 82 pixels on 1280 by
-				// 720, or the Escape key. GetKey stays true for every GUI event while Escape is
-				// held, not only on the first one.
-				if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKey(KeyCode.Escape))
+				// 720, or the Escape key.
+				if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKeyDown(KeyCode.Escape))
 				{
 					if (fromCharSelection) 
 					{
@@ -195,7 +194,7 @@ public class Store : MonoBehaviour
 				GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),texShop,ScaleMode.StretchToFill);
 				GUI.DrawTexture(new Rect(Screen.width/3.15f,Screen.height/7.55f,Screen.width/2.07f,Screen.height/1.24f),texComingSoon,ScaleMode.StretchToFill); 
 				GUI.Label(new Rect (Screen.width/4.7f,Screen.height/25,Screen.width/4, Screen.height/4), "x"+PlayerData.playerCoins,styleSmallValues);
-				if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKey(KeyCode.Escape))
+				if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKeyDown(KeyCode.Escape))
 				{
 					if (fromCharSelection) 
 					{
@@ -224,7 +223,7 @@ public class Store : MonoBehaviour
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),texUpgrades,ScaleMode.StretchToFill);
 			GUI.Label(new Rect (Screen.width/4.7f,Screen.height/25,Screen.width/4, Screen.height/4), "x"+PlayerData.playerCoins,styleSmallValues);
 			// Same exit rules as on the shop tab, including the ad before the scene load.
-			if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKey(KeyCode.Escape))
+			if(GUI.Button(new Rect(0,0,Screen.width/7f,Screen.height/8.7f), string.Empty,GUIStyle.none) || Input.GetKeyDown(KeyCode.Escape))
 			{
 				if (fromCharSelection) 
 				{

@@ -229,12 +229,11 @@ public class UserControl : MonoBehaviour
 
         //Sounds
         audioMagic = GetComponent<AudioSource>();
-        // All four sources come from the same GetComponent call, so they are one AudioSource. Each
-        // clip assignment overwrites the previous one, leaving hitSword as the clip that every
-        // Play() call below will sound.
-        audioKick1 = GetComponent<AudioSource>();
-        audioKick2 = GetComponent<AudioSource>();
-        audioSword = GetComponent<AudioSource>();
+        // The other three clips get sources of their own, so each Play() below sounds its own
+        // clip.
+        audioKick1 = gameObject.AddComponent<AudioSource>();
+        audioKick2 = gameObject.AddComponent<AudioSource>();
+        audioSword = gameObject.AddComponent<AudioSource>();
         audioMagic.clip = hitMagic;
         audioKick1.clip = hitKick1;
         audioKick2.clip = hitKick2;
@@ -378,7 +377,7 @@ public class UserControl : MonoBehaviour
                     }
 
                     //Player attacks and power browzer attack begins
-                    else if (powerAttackTextureRect.Contains(mouse) && Input.GetMouseButtonDown(0) && UserMana.mana >= 100)
+                    else if (powerAttackTextureRect.Contains(mouse) && Input.GetMouseButtonDown(0) && UserMana.mana >= 100 && canAttack)
                     {
                         isPowerAttack = true;
 

@@ -17,7 +17,7 @@ public class UserHealth : MonoBehaviour {
 	public float maxHealth;								//Vida limite.
 	public float curHealth;								//Vida actual.
 	public float widthHealth;							//Limite de la vida en pantalla.
-	float divisionFactor;								//Factor de relacion a lo largo de la barra de vida.
+	float divisionFactor = 3.63f;						//Factor de relacion a lo largo de la barra de vida.
 
 	#endregion
 
@@ -73,7 +73,7 @@ public class UserHealth : MonoBehaviour {
 	#region Funciones de actualización
 
 	void Update () {		
-		// divisionFactor is set only in OnGUI, so this uses the value from the last GUI pass. At
+		// divisionFactor starts at the value OnGUI sets, so the first frame is drawn right too. At
 		// full health the fill is Screen.width / 3.63, about 529 px at 1920 wide. Half health
 		// gives about 264 px.
 		widthHealth = (Screen.width/divisionFactor) * (curHealth/maxHealth);

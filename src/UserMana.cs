@@ -12,7 +12,7 @@ public class UserMana : MonoBehaviour {
 	Texture texManaBack = new Texture();				//Caja.
 
 	public float widthMana;								//Limite del mana en pantalla.
-	float divisionFactor;								//Factor de relacion a lo largo de la barra de mana.
+	float divisionFactor = 7.6f;						//Factor de relacion a lo largo de la barra de mana.
 	#endregion
 
 	#region Funciones de inicialización

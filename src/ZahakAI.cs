@@ -155,8 +155,11 @@ public class ZahakAI : MonoBehaviour
 			}
 			else if(objAIHealth.isDead == true && objUserHealth.curHealth > 0)
 			{
+				if(gameWin == false)
+				{
+					StartCoroutine(AIDead());
+				}
 				gameWin = true;
-				StartCoroutine(AIDead());
 				objAIAnimControl.Die();
 			}
 			// Ends any block once the window closes, after the state branch has run.

@@ -196,8 +196,11 @@ public class KatyaAI : MonoBehaviour
             }
             else if (objAIHealth.isDead && objUserHealth.curHealth > 0)
             {
+                if (!gameWin)
+                {
+                    StartCoroutine(AIDead());
+                }
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             // Blocking is only kept up while the canBlock window is open.

@@ -202,8 +202,11 @@ public class KokoAI : MonoBehaviour {
             }
             else if (objAIHealth.isDead && objUserHealth.curHealth > 0)
             {
+                if (!gameWin)
+                {
+                    StartCoroutine(AIDead());
+                }
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             // Blocking only lasts while the canBlock window from DelayBetweenAttacks is open.

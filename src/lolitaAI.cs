@@ -180,8 +180,11 @@ public class LolitaAI : MonoBehaviour
             }
             else if (objAIHealth.isDead && objUserHealth.curHealth > 0)
             {
+                if (!gameWin)
+                {
+                    StartCoroutine(AIDead());
+                }
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             if (!canBlock)
@@ -193,6 +196,7 @@ public class LolitaAI : MonoBehaviour
     //////////////////////////////////////////////////////////////////////////
     void Attack()
     {
+        colorSwordTrail = Color.white;
         AttackSelection();
         StartCoroutine(AttackTimer());
     }
@@ -243,24 +247,33 @@ public class LolitaAI : MonoBehaviour
         }
     }
     /// <summary>
-    /// Each strike lands 0.5 s after its animation starts, whether or not the opponent has been
-    /// stunned or killed since.
+    /// Each strike lands 0.5 s after its animation starts, unless the opponent has been stunned
+    /// or killed since.
     /// </summary>
     IEnumerator waitHIT1()
     {
         yield return new WaitForSeconds(0.5f);
-        Attack_01();
+        if (!objAIHealth.isDead && !isStunned)
+        {
+            Attack_01();
+        }
     }
     IEnumerator waitHIT2()
     {
         yield return new WaitForSeconds(0.5f);
-        Attack_02();
+        if (!objAIHealth.isDead && !isStunned)
+        {
+            Attack_02();
+        }
 
     }
     IEnumerator waitHIT3()
     {
         yield return new WaitForSeconds(0.5f);
-        Power_Attack();
+        if (!objAIHealth.isDead && !isStunned)
+        {
+            Power_Attack();
+        }
     }
     //////////////////////////////////////////////////////////////////////////
     void Stunned()
@@ -382,8 +395,7 @@ public class LolitaAI : MonoBehaviour
     //////////////////////////////////////////////////////////////////////////
     void Block()
     {
-        // A black trail marks blocking. This opponent never sets the trail to white when it
-        // attacks, so it stays black from then on.
+        // A black trail marks blocking; Attack sets it back to white.
         colorSwordTrail = Color.black;
         if (!isBlockHit)
         {

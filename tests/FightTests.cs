@@ -123,6 +123,36 @@ public class FightTests
 	}
 
 	[Fact]
+	public void TimedStrikesLandNothingOnceTheOpponentIsDead ()
+	{
+		// Lolita's and Aghori's attacks start 31 frames apart from the level's frame 122, five a
+		// turn and 122 frames after the fifth, and strike half a second later. The player strikes
+		// three frames after each start, so the killing blow falls while a strike is on its way
+		// (three times in four: a roll of 0 starts none). Two fights with each of them.
+		List<string> commands = new List<string> { At.Play, "wait 0.1", At.Start, "wait 0.1" };
+		foreach (int stage in new[] { 8, 9, 8, 9 })
+		{
+			commands.AddRange (new[] { At.Stage[stage], "wait 4.1333" });
+			for (int attack = 0; attack < 80; attack++)
+			{
+				commands.AddRange (new[] { At.Attack1, "state", attack % 5 < 4 ? "wait 1" : "wait 4.0333" });
+			}
+			commands.AddRange (new[] { At.WinLevelMenu, "wait 1.1" });
+		}
+		string output = new Host ("playerLevel=9", "healthKatya=3000").Run (commands);
+
+		List<Dictionary<string, string>> states = Host.States (output);
+		Assert.Equal (320, states.Count);
+		for (int fight = 0; fight < 4; fight++)
+		{
+			List<Dictionary<string, string>> bout = states.GetRange (fight * 80, 80);
+			int death = bout.FindIndex (state => Host.Number (state["enemy"], "health") == 0);
+			Assert.NotEqual (-1, death);
+			Assert.Equal (Host.Number (bout[death]["player"], "health"), Host.Number (bout[79]["player"], "health"));
+		}
+	}
+
+	[Fact]
 	public void BarsFollowHealthAndManaAndHideWhilePaused ()
 	{
 		string output = new Host ().Run (At.Fight (1), At.Attack1, "wait 0.03", "screen", "key Escape", "screen");
