@@ -159,21 +159,21 @@ public class ShainaAI : MonoBehaviour
 	void AttackSelection()
 	{
 		//Used for selecting attacks
-		float counter = Random.Range(0, 4);
+		float attackNo = Random.Range(0, 4);
 		
-		if(counter <= 1f)
+		if(attackNo <= 1f)
 		{
 			colorSwordTrail = Color.white;
 			attackType = 1;
 			objAIAnimControl.Attack_01Anim();
 		}
-		else if(counter > 1f && counter <= 2f)
+		else if(attackNo > 1f && attackNo <= 2f)
 		{
 			colorSwordTrail = Color.white;
 			attackType = 2;
 			objAIAnimControl.Attack_02Anim();
 		}
-		else if(counter > 2f && counter <= 3f)
+		else if(attackNo > 2f && attackNo <= 3f)
 		{
 			if(AIMana.mana >= 100f)
 			{
