@@ -219,8 +219,7 @@ public class KatyaAI : MonoBehaviour
     //////////////////////////////////////////////////////////////////////////
     void AttackSelection()
     {
-        float pickedAttack;
-            pickedAttack = Random.Range(0, 4);
+        float pickedAttack = Random.Range(0, 4);
 
         if (pickedAttack <= 1)
         {
