@@ -197,7 +197,7 @@ public class CharacterSelect : MonoBehaviour {
         /*
          * This button goes back to the main menu as well as if you hit the escape button
          */
-        if (GUI.Button (new Rect(0, 0,Screen.width/5,Screen.height/9), string.Empty, GUIStyle.none ) || Input.GetKeyDown((KeyCode.Escape))) {
+        if (GUI.Button (new Rect(0, 0,Screen.width/5,Screen.height/9), string.Empty, GUIStyle.none ) || Input.GetKeyDown(KeyCode.Escape)) {
 			chartboostAd.ShowAdDefault ();
 			Application.LoadLevel ( "LoadingMainMenu" );
 		}

@@ -46,7 +46,7 @@ public class Help : MonoBehaviour {
 		}
 		
 		// The back button and Escape work on both pages.
-		if(GUI.Button(new Rect(Screen.width/ 1.225f, Screen.height / 1.18f, Screen.width / 6.5f, Screen.height / 8.4f), string.Empty, GUIStyle.none) || Input.GetKeyDown((KeyCode.Escape))) {
+		if(GUI.Button(new Rect(Screen.width/ 1.225f, Screen.height / 1.18f, Screen.width / 6.5f, Screen.height / 8.4f), string.Empty, GUIStyle.none) || Input.GetKeyDown(KeyCode.Escape)) {
 				chartboostAd.ShowAdDefault();
 				Application.LoadLevel("LoadingMainMenu");
 			}
