@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class Pause : MonoBehaviour {
 
     public static bool gamePaused = false;
-    private Texture textPauseScreen = new Texture();
+    private Texture texPauseScreen = new Texture();
     private Texture texResume = new Texture();
     private Texture texMainMenu = new Texture();
     private Texture texPause = new Texture();
@@ -17,7 +17,7 @@ public class Pause : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        textPauseScreen = Resources.Load("UI Elements/Level/PauseScreen") as Texture;
+        texPauseScreen = Resources.Load("UI Elements/Level/PauseScreen") as Texture;
         texResume = Resources.Load("UI Elements/Level/Resume") as Texture;
         texMainMenu = Resources.Load("UI Elements/Level/MainMenu") as Texture;
         texPause = Resources.Load("UI Elements/Level/Pause") as Texture;
@@ -52,9 +52,9 @@ public class Pause : MonoBehaviour {
             if (gamePaused)
             {
 
-                GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), textPauseScreen, ScaleMode.StretchToFill);
+                GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texPauseScreen, ScaleMode.StretchToFill);
                 // The buttons are invisible (empty text, GUIStyle.none) hit areas placed over the
-                // artwork of textPauseScreen; the divisors keep them aligned at any resolution.
+                // artwork of texPauseScreen; the divisors keep them aligned at any resolution.
                 if (GUI.Button(new Rect(Screen.width/1.42f, Screen.height/3.83f, Screen.width / 5.5f, Screen.height / 9.4f), string.Empty, GUIStyle.none))
                 {
                     Time.timeScale = 1;
