@@ -54,7 +54,7 @@ public class PlayerDead : MonoBehaviour {
 	}
 
     /// <summary>
-    /// This coroutine is never started in the code shown.
+    /// Nothing starts this coroutine.
     /// </summary>
     IEnumerator waitTime()
     {
